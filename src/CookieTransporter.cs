@@ -23,9 +23,8 @@ namespace BrowserLauncherHelper
         {
             if (AuthWebView == null)
             {
-                // The message names GetWebViewCookies although this is the setter; without a web
-                // view nothing is written.
-                Tracer.Launch.Error("GetWebViewCookies() WebView not set");
+                // Without a web view nothing is written.
+                Tracer.Launch.Error("SetWebViewCookies() WebView not set");
                 return;
             }
 

@@ -58,6 +58,6 @@ public class CookieTransporterTests
         Assert.Null(transporter.GetWebViewCookies(new List<string> { "a.three" }));
         transporter.SetWebViewCookies(new Dictionary<string, List<Cookie>> { ["a.three"] = Cookies("a.three", "x") });
 
-        Assert.Contains("GetWebViewCookies() WebView not set", log.ToString());
+        Assert.Equal(new[] { "GetWebViewCookies() WebView not set", "SetWebViewCookies() WebView not set", "" }, log.ToString().Split(Environment.NewLine));
     }
 }
