@@ -48,9 +48,7 @@ namespace BrowserLauncherHelper
 
             foreach (string domain in domains)
             {
-                // This empty list is replaced by the next assignment.
-                var cookies = new List<Cookie>();
-                cookies = AuthWebView.GetCookies(domain);
+                List<Cookie> cookies = AuthWebView.GetCookies(domain);
 
                 // Domains with no cookies are left out, so the map may be empty. A repeated domain
                 // in the list makes Add throw.
